@@ -79,12 +79,12 @@ namespace Screenshots.Data
     {
         /// <summary>
         /// These numbers are the Windows mouse message codes (WM_MOUSEMOVE = 0x200 and onward), so
-        /// a hook's message parameter can be cast straight to this type; 0x203 (double-click) is
-        /// absent and will not match any member.
+        /// a hook's message parameter can be cast straight to this type.
         /// </summary>
         MouseMove = 0x200,
         LeftButtonDown = 0x201,
         LeftButtonUp = 0x202,
+        LeftButtonDoubleDown = 0x203,
         RightButtonDown = 0x204,
         RightButtonUp = 0x205,
         MouseWheel = 0x20A
