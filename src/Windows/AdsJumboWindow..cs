@@ -64,6 +64,7 @@ namespace Screenshots.Windows
             AdHost.Child = null;
             AdHost.Dispose();
             base.Close();
+            FlushMemory();
         }
 
         private void Button_Click(object sender, RoutedEventArgs e)
