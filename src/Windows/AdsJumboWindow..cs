@@ -2,13 +2,12 @@ using System;
 using System.Diagnostics;
 using System.Windows;
 using AdsJumboWinForm;
-using Screenshots.Data;
+using Screenshots.Tools;
 using Screenshots.Tools.Interop;
-using WindowsSize = System.Windows.Size;
 namespace Screenshots.Windows
 {
     /// <summary>
-    /// AdsJumboWindow.xaml 
+    /// Interaction logic for AdsJumboWindow.xaml
     /// </summary>
     public partial class AdsJumboWindow : Window
     {
@@ -38,7 +37,7 @@ namespace Screenshots.Windows
             _adsJumbo.closeButton.Click += CloseButton_Click;
             // Replaces the whole extended style with only WS_EX_TOOLWINDOW, which keeps the window
             // off the taskbar and Alt+Tab.
-            Tools.Interop.InteropMethods.SetWindowLong(Tools.WindowHelper.GetHandle(this), (int)WindowLongType.GWL_EXSTYLE,
+            InteropMethods.SetWindowLong(WindowHelper.GetHandle(this), (int)WindowLongType.GWL_EXSTYLE,
                 (IntPtr)(int)WindowStylesEx.WS_EX_TOOLWINDOW);
         }
 
