@@ -13,7 +13,7 @@ using Screenshots.Tools.Interop;
 namespace Screenshots.Windows
 {
     /// <summary>
-    /// PinToScreenWindow.xaml 
+    /// Interaction logic for PinToScreenWindow.xaml
     /// </summary>
     public partial class PinToScreenWindow : Window
     {
@@ -102,22 +102,22 @@ namespace Screenshots.Windows
                 Thread.Sleep(150);
                 Application.Current.Dispatcher.Invoke(() =>
                 {
-                    BorderBrush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 0, 0));
+                    BorderBrush = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
                 });
                 Thread.Sleep(150);
                 Application.Current.Dispatcher.Invoke(() =>
                 {
-                    BorderBrush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 255, 0));
+                    BorderBrush = new SolidColorBrush(Color.FromArgb(255, 255, 255, 0));
                 });
                 Thread.Sleep(150);
                 Application.Current.Dispatcher.Invoke(() =>
                 {
-                    BorderBrush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0, 255, 0));
+                    BorderBrush = new SolidColorBrush(Color.FromArgb(255, 0, 255, 0));
                 });
                 Thread.Sleep(150);
                 Application.Current.Dispatcher.Invoke(() =>
                 {
-                    BorderBrush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0, 0, 50));
+                    BorderBrush = new SolidColorBrush(Color.FromArgb(255, 0, 0, 50));
                 });
             });
             task.Start();
@@ -151,7 +151,7 @@ namespace Screenshots.Windows
             MouseHook.StatusChanged += MouseHook_StatusChanged;
         }
 
-        private void MouseHook_StatusChanged(object sender, Screenshots.Data.MouseHookEventArgs e)
+        private void MouseHook_StatusChanged(object sender, MouseHookEventArgs e)
         {
             switch (e.MessageType)
             {
@@ -169,7 +169,7 @@ namespace Screenshots.Windows
         {
             // Closing is handled here; every other event is forwarded with the original image and
             // rectangle.
-            if (ScreenshotEventType.Closed.Equals(type))
+            if (type == ScreenshotEventType.Closed)
             {
                 Close();
             }
